@@ -21,9 +21,12 @@ public class IikoLogTests
             logger.Error("error");
             logger.Information("info");
             logger.Debug("debug");
+            logger.Warning("warn");
+            logger.Fatal(new InvalidOperationException("fatal"), "fatal");
         });
 
-        Assert.Equal(new[] { "ERROR failed 1,5", "System.InvalidOperationException: boom", "ERROR error", "INFO info", "WARN debug" }, lines);
+        Assert.Equal(new[] { "ERROR failed 1,5", "System.InvalidOperationException: boom", "ERROR error", "INFO info", "INFO debug", "WARN warn",
+            "ERROR fatal", "System.InvalidOperationException: fatal" }, lines);
     }
 
     [Fact]
