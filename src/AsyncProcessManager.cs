@@ -4,7 +4,7 @@ using Serilog;
 namespace Plugin.Extension
 {
     /// <summary>
-    /// C# logger configuration extensions.
+    /// Serilog logger configuration extensions.
     /// </summary>
     public static class LoggerSinkConfigurationExtensions
     {
